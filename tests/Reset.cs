@@ -1,0 +1,31 @@
+using UnityEngine;
+using Xunit;
+
+// The scripts share statics across scenes, as in Unity: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts on an empty scene with the engine's and the scripts' shared state cleared.
+/// </summary>
+public abstract class Reset
+{
+	protected Reset()
+	{
+		GameObject.scene.Clear();
+		PlayerPrefs.DeleteAll();
+		Input.touches = new Touch[0];
+		Input.held.Clear();
+		Time.timeScale = 1;
+		Application.levelAsked = null;
+		Application.loadedLevel = 0;
+		cur.lev = 0;
+		quit.res = false;
+		quit.ret = 0;
+		quit.lod = false;
+		save.levo = 0;
+		finish.tru = false;
+		stalk.tru = false;
+		timemanag.ochki = 0;
+		stars.now = 0;
+	}
+}
