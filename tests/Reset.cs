@@ -27,5 +27,18 @@ public abstract class Reset
 		stalk.tru = false;
 		timemanag.ochki = 0;
 		stars.now = 0;
+		savescore.lv1 = 0;
+		savescore.lv2 = 0;
+	}
+
+	/// <summary>
+	/// The end of a level: GUIS risen to y = 1, ti and ti2 moved away, "Mobile GUIs" hidden.
+	/// </summary>
+	protected static void AssertEndPanelUp(timemanag manager)
+	{
+		Assert.Equal(1, GameObject.Find("GUIS").transform.position.y);
+		Assert.Equal(555555, manager.ti.transform.position.y);
+		Assert.Equal(555555, manager.ti2.transform.position.y);
+		Assert.Null(GameObject.Find("Mobile GUIs"));
 	}
 }
