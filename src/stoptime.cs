@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class stoptime : MonoBehaviour {
@@ -39,7 +38,7 @@ public class stoptime : MonoBehaviour {
 		var second = (int )(nowtime%60);
 		// For example, 125.7 seconds left gives 2 and 5, shown as "02:05".
 		textTime = string.Format("{0:00}:{1:00}", minute, second);
-		guiText.text = RuntimeServices.op_Addition("Time: ", textTime).ToString();
+		guiText.text = "Time: " + textTime;
 	}
 	public virtual void  Main () {
 	}
