@@ -74,7 +74,7 @@ public class timemanag : MonoBehaviour
     {
         // Bonus time is 240 minus stoptime.tim from the object named "Time"; that object must
         // exist or this throws.
-        time = 240.0f - ((stoptime)GameObject.Find("Time").GetComponent(typeof(stoptime))).tim;
+        time = 240.0f - GameObject.Find("Time").GetComponent<stoptime>().tim;
         // Ten points per remaining second: if tim is 180, time = (240 - 180) * 10 = 600. If tim
         // passes 240 the bonus goes negative.
         time *= 10.0f;

@@ -14,7 +14,7 @@ public class triga : MonoBehaviour
         // Any time scale other than 1, such as a pause from triga1, breaks the Sph part loose.
         if (Time.timeScale != 1.0f && gameObject.name == "Sph" && !can)
         {
-            ((Rigidbody)transform.parent.GetComponent(typeof(Rigidbody))).interpolation = RigidbodyInterpolation.Interpolate;
+            transform.parent.GetComponent<Rigidbody>().interpolation = RigidbodyInterpolation.Interpolate;
             // Unparents the grandparent from its parent so it moves on its own, with interpolation
             // to keep the motion smooth.
             transform.parent.parent = null;
@@ -37,7 +37,7 @@ public class triga : MonoBehaviour
                 timemanag.ochki -= damage;
                 if (!can)
                 {
-                    ((Rigidbody)transform.parent.GetComponent(typeof(Rigidbody))).interpolation = RigidbodyInterpolation.Interpolate;
+                    transform.parent.GetComponent<Rigidbody>().interpolation = RigidbodyInterpolation.Interpolate;
                     transform.parent.parent = null;
                     can = true;
                 }
@@ -51,7 +51,7 @@ public class triga : MonoBehaviour
         }
         if (other.tag == "fix" && gameObject.name == "Sph" && !can)
         {
-            ((Rigidbody)transform.parent.GetComponent(typeof(Rigidbody))).interpolation = RigidbodyInterpolation.Interpolate;
+            transform.parent.GetComponent<Rigidbody>().interpolation = RigidbodyInterpolation.Interpolate;
             transform.parent.parent = null;
             can = true;
         }

@@ -92,10 +92,6 @@ namespace UnityEngine
 			return components.OfType<T>().FirstOrDefault();
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return components.FirstOrDefault(type.IsInstanceOfType);
-		}
 
 		public Camera camera => GetComponent<Camera>();
 		public GUIText guiText => GetComponent<GUIText>();
@@ -111,9 +107,9 @@ namespace UnityEngine
 		public GUIText guiText => gameObject.guiText;
 		public GUITexture guiTexture => gameObject.guiTexture;
 
-		public Component GetComponent(Type type)
+		public T GetComponent<T>() where T : Component
 		{
-			return gameObject.GetComponent(type);
+			return gameObject.GetComponent<T>();
 		}
 	}
 
