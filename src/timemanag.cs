@@ -56,13 +56,11 @@ public class timemanag : MonoBehaviour
     /// </summary>
     public virtual void cancl()
     {
-        int p = 555555;
         Vector3 v = ti.transform.position;
-        v.y = p;
+        v.y = 555555;
         ti.transform.position = v;
-        int pp = 555555;
         Vector3 v2 = ti2.transform.position;
-        v2.y = pp;
+        v2.y = 555555;
         ti2.transform.position = v2;
     }
 
@@ -309,13 +307,11 @@ public class timemanag : MonoBehaviour
         highgui.text = "High Score: " + highscore.ToString("0");
         timebonus.text = "Time Bonus: " + time.ToString("0");
         // Same move as cancl(), done after the texts are set.
-        int p = 555555;
         Vector3 v = ti.transform.position;
-        v.y = p;
+        v.y = 555555;
         ti.transform.position = v;
-        int pp = 555555;
         Vector3 v2 = ti2.transform.position;
-        v2.y = pp;
+        v2.y = 555555;
         ti2.transform.position = v2;
         // GameObject.active is the old form of SetActive; it turns the 'instant' object on.
         instant.active = true;
