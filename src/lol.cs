@@ -12,6 +12,6 @@ public class lol : MonoBehaviour
 	public void Update ()
 	{
 		// Shows collected stars over a fixed total of 120, for example "37/120".
-		guiText.text = string.Empty + stars.now + "/120";
+		guiText.text = stars.now + "/120";
 	}
 }
