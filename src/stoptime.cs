@@ -8,8 +8,6 @@ public class stoptime : MonoBehaviour {
 	public string textTime;
 	public GameObject fail;
 	public bool can = false;
-	public stoptime() {
-	}
 	public virtual void  Start () {
 		
 	}
