@@ -15,8 +15,8 @@ public class triga : MonoBehaviour
         if (Time.timeScale != 1.0f && gameObject.name == "Sph" && !can)
         {
             transform.parent.GetComponent<Rigidbody>().interpolation = RigidbodyInterpolation.Interpolate;
-            // Unparents the grandparent from its parent so it moves on its own, with interpolation
-            // to keep the motion smooth.
+            // Detaches the parent from its own parent so it moves on its own, with interpolation to
+            // keep the motion smooth.
             transform.parent.parent = null;
             can = true;
         }
