@@ -92,7 +92,6 @@ namespace UnityEngine
 			return components.OfType<T>().FirstOrDefault();
 		}
 
-
 		public Camera camera => GetComponent<Camera>();
 		public GUIText guiText => GetComponent<GUIText>();
 		public GUITexture guiTexture => GetComponent<GUITexture>();
